@@ -13,13 +13,14 @@ public class Wings : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Only ever activates: index cycles 0, 1, 0 every 0.5 s, and this method never deactivates
-	/// either wing.
+	/// Shows frame index of each wing and hides the other: index cycles 0, 1, 0 every 0.5 s.
 	/// </summary>
 	public void          wing()
 	{
 		leftWing[index].SetActive(true);
 		rightWin[index].SetActive(true);
+		leftWing[1-index].SetActive(false);
+		rightWin[1-index].SetActive(false);
 		index++;
 		if(index>1)index=0;
 
