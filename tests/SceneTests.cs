@@ -59,7 +59,7 @@ public class SceneTests
 	}
 
 	/// <summary>
-	/// Runs the seconds before a scene change that falls due after them, then the frame that makes it.
+	/// Asserts that level is loaded once seconds have passed, and not 0.1 s before.
 	/// </summary>
 	static void AssertLoadsAfter (float seconds, string level)
 	{
