@@ -28,10 +28,8 @@ public class BrownHouse : MonoBehaviour
 
 	public void activeHouse ()
 	{
-		// Completing into nameefect makes this repeat every 5 s, adding another DownArrowEffect,
-		// niddle and jellyeffect each round.
 		iTween.MoveTo (GameObject.Find ("fairy"), iTween.Hash ("x", -7.46f, "y", 6.34f, "time", 1.0f, "easetype", iTween.EaseType.spring,
-			"oncomplete", "nameefect", "oncompletetarget", this.gameObject));
+			"oncomplete", string.Empty, "oncompletetarget", this.gameObject));
 		iTween.MoveTo (GameObject.Find ("Text"), iTween.Hash ("x", -8.13f, "y", -6.74f, "time", 3.0f, "easetype", iTween.EaseType.spring,
 			"oncomplete", "Adds", "oncompletetarget", this.gameObject));
 		GameObject.Find ("blueHouse").AddComponent<niddle> ();

@@ -26,10 +26,8 @@ public class Selection1 : MonoBehaviour
 
 	public void activeHouse ()
 	{
-		// Completes into nameefect, so activeHouse and the Adds interstitial repeat every 5 s
-		// while this scene is loaded.
 		iTween.MoveTo (GameObject.Find ("fairy"), iTween.Hash ("x", -7.46f, "y", 6.34f, "time", 1.0f, "easetype", iTween.EaseType.spring,
-			"oncomplete", "nameefect", "oncompletetarget", this.gameObject));
+			"oncomplete", string.Empty, "oncompletetarget", this.gameObject));
 		iTween.MoveTo (GameObject.Find ("Text"), iTween.Hash ("x", -8.13f, "y", -6.74f, "time", 3.0f, "easetype", iTween.EaseType.spring,
 			"oncomplete", "Adds", "oncompletetarget", this.gameObject));		
 		GameObject.Find ("brownHouse").AddComponent<jellyeffect> ();

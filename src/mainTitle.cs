@@ -13,7 +13,7 @@ public class MainTitle : MonoBehaviour
 	public           void StartMainTitleObjects()
 	{
 		iTween.MoveTo(GameObject.Find("logo"),iTween.Hash("x",-0.4746158f,"y",1.866971f,
-		                                              "time",1.0f,"easetype",iTween.EaseType.easeOutBack,"oncomplete","nameefect","oncompletetarget",this.gameObject));
+		                                              "time",1.0f,"easetype",iTween.EaseType.easeOutBack,"oncomplete",string.Empty,"oncompletetarget",this.gameObject));
 		// The play button starts moving 1.5 s after the logo.
 		iTween.MoveTo(GameObject.Find("playButton"),iTween.Hash("x",1.75f,"y",-.54f,"delay",1.5f,
 		                                              "time",1.0f,"easetype",iTween.EaseType.easeOutBack,"oncomplete","nameefect","oncompletetarget",this.gameObject));

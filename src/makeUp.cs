@@ -52,8 +52,7 @@ public class makeUp : MonoBehaviour
 	
 	/// <summary>
 	/// index is 1-based, so 1 picks brushOnTable[0] and the object "brush0". Passing 0, or a value
-	/// above the array length, throws. Each call adds another dg and jellyeffect to the chosen
-	/// brush.
+	/// above the array length, throws. The first pick of a brush adds its dg and jellyeffect.
 	/// </summary>
 	public        void BleshOnActive(int index)
 	{
@@ -65,8 +64,10 @@ public class makeUp : MonoBehaviour
 		
 		print ("brush" + index);
 		brushOnTable [index].gameObject.SetActive (true);
-		GameObject.Find ("brush" + index).AddComponent <dg>();
-		GameObject.Find ("brush" + index).AddComponent <jellyeffect>();
+		if (GameObject.Find ("brush" + index).GetComponent <dg>() == null) {
+			GameObject.Find ("brush" + index).AddComponent <dg>();
+			GameObject.Find ("brush" + index).AddComponent <jellyeffect>();
+		}
 		GameObject.Find("brush" + index).GetComponent <BoxCollider>().size=new Vector3(1.7f,1f,1f);
 		nextButton.SetActive (false);
 		
@@ -117,8 +118,10 @@ public class makeUp : MonoBehaviour
 		
 		print ("Ebrush" + index);
 		eyeShadeOnGrid [index].gameObject.SetActive (true);
-		GameObject.Find ("Ebrush" + index).AddComponent <dg>();
-		GameObject.Find ("Ebrush" + index).AddComponent <jellyeffect>();
+		if (GameObject.Find ("Ebrush" + index).GetComponent <dg>() == null) {
+			GameObject.Find ("Ebrush" + index).AddComponent <dg>();
+			GameObject.Find ("Ebrush" + index).AddComponent <jellyeffect>();
+		}
 		GameObject.Find("Ebrush" + index).GetComponent  <BoxCollider>().size=new Vector3(1.7f,1f,1f);
 
 		nextButton1.SetActive (false);
@@ -171,8 +174,10 @@ public class makeUp : MonoBehaviour
 		
 		print ("lipPen" + index);
 		lipStickOnGrid [index].gameObject.SetActive (true);
-		GameObject.Find ("lipPen" + index).AddComponent <dg>();
-		GameObject.Find ("lipPen" + index).AddComponent <jellyeffect>();
+		if (GameObject.Find ("lipPen" + index).GetComponent <dg>() == null) {
+			GameObject.Find ("lipPen" + index).AddComponent <dg>();
+			GameObject.Find ("lipPen" + index).AddComponent <jellyeffect>();
+		}
 		GameObject.Find("lipPen" + index).GetComponent <BoxCollider>().size=new Vector3(1.7f,1f,1f);
 		moveToDressBtn.SetActive (false);
 		for (int i = 0; i <= 4; i++){

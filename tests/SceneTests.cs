@@ -47,6 +47,17 @@ public class SceneTests
 		return GameObject.Find (name).GetComponent<tk2dButton> ().enabled;
 	}
 
+	/// <summary>
+	/// Runs seconds of frames and counts the interstitials shown in them.
+	/// </summary>
+	static int Interstitials (float seconds)
+	{
+		StringWriter output = new StringWriter ();
+		Console.SetOut (output);
+		PlayerLoop.Run (seconds);
+		return output.ToString ().Split ("Showing the interstitial").Length - 1;
+	}
+
 	static string[] Active (GameObject[] row)
 	{
 		return row.Where (o => o.activeSelf).Select (o => o.name).ToArray ();
@@ -91,8 +102,6 @@ public class SceneTests
 	[Fact]
 	public void Selection1_opens_the_brown_house_after_6_seconds_and_shows_an_interstitial ()
 	{
-		StringWriter output = new StringWriter ();
-		Console.SetOut (output);
 		Application.LoadLevel ("selection");
 		Houses ();
 		Selection1 scene = N ("selection").AddComponent<Selection1> ();
@@ -103,8 +112,7 @@ public class SceneTests
 		PlayerLoop.Run (0.2f);
 		Assert.True (Button ("brownHouse"));
 		Assert.NotNull (GameObject.Find ("brownHouse").GetComponent<jellyeffect> ());
-		PlayerLoop.Run (3f);
-		Assert.Contains ("Showing the interstitial", output.ToString ());
+		Assert.Equal (1, Interstitials (10f));
 		scene.nextScene_makeUP ();
 		AssertLoadsAfter (0.7f, "makeup_scene");
 	}
@@ -181,6 +189,7 @@ public class SceneTests
 		Assert.True (Button ("blueHouse") && Button ("brownHouse"));
 		Assert.NotNull (GameObject.Find ("blueHouse").GetComponent<niddle> ());
 		Assert.NotNull (GameObject.Find ("brownHouse").GetComponent<jellyeffect> ());
+		Assert.Equal (1, Interstitials (10f));
 		scene.nextScene_dress ();
 		AssertLoadsAfter (0.7f, "dress");
 	}
@@ -250,6 +259,7 @@ public class SceneTests
 		PlayerLoop.Run (0.2f);
 		Assert.True (Button ("blueHouse") && Button ("orangeHouse") && Button ("brownHouse"));
 		Assert.False (Button ("moveToShoesBtn"));
+		Assert.Equal (1, Interstitials (10f));
 		scene.nextScene_Shoes ();
 		AssertLoadsAfter (0.7f, "dress 1");
 		Assert.True (GameObject.Find ("doll") == doll);
