@@ -50,7 +50,6 @@ public class Dress : MonoBehaviour
 
 	public           void setDress()
 	{
-		globeDress = globeDress;
 	}
 
 	/// <summary>
